@@ -42,6 +42,7 @@ namespace BrilaLio.SelfCheckout.Entities
 
         protected override void SetItem(int index, ProductViewModel item)
         {
+            _indexedTable.Remove(Items[index].Id);
             this[item.Id] = item;
             base.SetItem(index, item);
         }

@@ -1,0 +1,6 @@
+namespace BrilaLio.SelfCheckout.Entities.CashRecycler
+{
+    public enum CCommands
+    {
+    }
+}

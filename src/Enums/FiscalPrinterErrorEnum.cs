@@ -1,0 +1,6 @@
+namespace BrilaLio.SelfCheckout.Entities.Enums
+{
+    public enum FiscalPrinterErrorEnum
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace BrilaLio.SelfCheckout.Entities.FiscalPrinter
+{
+    public interface IReceiptText
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace BrilaLio.SelfCheckout.Entities.Interfaces.Devices
+{
+    public interface IFiscalPrinter : IBaseDevice
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace BrilaLio.SelfCheckout.Entities.Models
+{
+    public class CustomWindowButton
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace BrilaLio.SelfCheckout.Entities.Models
+{
+    public class Tag
+    {
+        public string Key { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace BrilaLio.SelfCheckout.Entities.Pos
+{
+    public interface IPosResponse
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace BrilaLio.SelfCheckout.Entities.Session
+{
+    public interface ISessionWarning
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace BrilaLio.SelfCheckout.Entities.ViewModels
+{
+    public class RefundItem
+    {
+    }
+}
