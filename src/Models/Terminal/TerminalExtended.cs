@@ -89,9 +89,8 @@ namespace BrilaLio.SelfCheckout.Entities.Models.Terminal
             foreach (var p in type.GetProperties())
             {
                 System.Reflection.PropertyInfo childProperty = type1.GetProperty(p.Name);
-                // Types are matched by simple name only. SetValue throws if the property has no
-                // setter.
-                if (childProperty != null && childProperty.PropertyType.Name == p.PropertyType.Name)
+                // Types are matched by simple name only. Properties with no setter are skipped.
+                if (childProperty != null && childProperty.CanWrite && childProperty.PropertyType.Name == p.PropertyType.Name)
                 {
                     type1.GetProperty(p.Name).SetValue(this, p.GetValue(terminal));
                 }
