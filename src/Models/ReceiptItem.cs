@@ -176,6 +176,7 @@ namespace BrilaLio.SelfCheckout.Entities.Models
             // leaves the source list unchanged; a null Excises makes the List constructor throw
             // ArgumentNullException.
             Excises = new List<string>(item.Excises);
+            IsExciseNeed = item.IsExciseNeed;
             Barcode = item.Barcode;
         }
     }

@@ -90,6 +90,9 @@ namespace BrilaLio.SelfCheckout.Entities.Models
                 PosTerminalId = PosTerminalId,
                 InvoiceNumber = InvoiceNumber,
                 PosAuthCode = PosAuthCode,
+                CardHolder = CardHolder,
+                IssuerName = IssuerName,
+                Bank = Bank,
                 CreatedAt = CreatedAt
             };
         }

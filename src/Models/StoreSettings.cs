@@ -151,9 +151,6 @@ namespace BrilaLio.SelfCheckout.Entities.Models
             IsFaceIdPaymentActive = settings.IsFaceIdPaymentActive;
             VoiceGender = settings.VoiceGender;
             EventColors = settings.EventColors;
-            // This overwrites the list the setter above just parsed, this time without
-            // EventColorConverter. Invalid JSON therefore throws here, unlike in the setter.
-            FlagStatusColors = settings.EventColors == null? null : JsonConvert.DeserializeObject<List<EventColor>>(settings.EventColors);
         }
     }
 
