@@ -141,7 +141,7 @@ namespace BrilaLio.SelfCheckout.Entities.Models
         }
 
         /// <summary>
-        /// Leaves Excises null, so passing such an item to the copy constructor throws.
+        /// Leaves Excises null; the copy constructor then gives the copy a null list too.
         /// </summary>
         public ReceiptItem()
         { }
@@ -173,9 +173,8 @@ namespace BrilaLio.SelfCheckout.Entities.Models
             Uktzed = item.Uktzed;
             IsUktzedNeedToPrint = item.IsUktzedNeedToPrint;
             // Gets a new list with the same stamps, so adding or removing stamps on the copy
-            // leaves the source list unchanged; a null Excises makes the List constructor throw
-            // ArgumentNullException.
-            Excises = new List<string>(item.Excises);
+            // leaves the source list unchanged; a null Excises stays null.
+            Excises = item.Excises == null ? null : new List<string>(item.Excises);
             IsExciseNeed = item.IsExciseNeed;
             Barcode = item.Barcode;
         }

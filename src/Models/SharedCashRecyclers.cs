@@ -1,12 +1,14 @@
 /*
- * Tracks which terminal holds each shared cash recycler through one process-wide instance. A
- * terminal checks IsReady, claims the recycler with StartPayment, and releases it with
+ * Tracks which terminal holds each shared cash recycler through one process-wide instance, whose
+ * calls take turns on it. A terminal checks IsReady, claims the recycler with StartPayment, which
+ * tells whether the claim holds, and releases it with
  * PaymentDone, found by terminal serial, or FreeCashRecycler, found by recycler id;
  * CanCancelPayment tells whether that terminal may abort. IsReady, FreeCashRecycler and
  * StartPayment add an unknown recycler id on first use.
  */
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using BrilaLio.SelfCheckout.Entities.Enums;
 
 namespace BrilaLio.SelfCheckout.Entities.Models
@@ -45,6 +47,7 @@ namespace BrilaLio.SelfCheckout.Entities.Models
         /// Returns the stored readiness; an unknown id is registered as Ready and reported true, so
         /// the first query for a recycler always succeeds.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public bool IsReady(string cashRecyclerId)
         {
             SharedCashRecycler sharedCashRecycler = CashRecyclers.FirstOrDefault(c => c.CashRecyclerId == cashRecyclerId);
@@ -68,6 +71,7 @@ namespace BrilaLio.SelfCheckout.Entities.Models
         /// <summary>
         /// Releases by recycler id whichever terminal holds it, registering an unknown id as Ready.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void FreeCashRecycler(string cashRecyclerId)
         {
             SharedCashRecycler sharedCashRecycler = CashRecyclers.FirstOrDefault(c => c.CashRecyclerId == cashRecyclerId);
@@ -90,10 +94,11 @@ namespace BrilaLio.SelfCheckout.Entities.Models
 
         /// <summary>
         /// Claims the recycler for this terminal only when it is Ready; when another terminal holds
-        /// it, the call changes nothing and reports nothing, so callers check IsReady first. An
+        /// it, the call changes nothing and returns false, so a terminal pays only on true. An
         /// unknown id is added already Busy for this terminal.
         /// </summary>
-        public void StartPayment(string cashRecyclerId, string terminalSerialNumber)
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        public bool StartPayment(string cashRecyclerId, string terminalSerialNumber)
         {
             SharedCashRecycler sharedCashRecycler = CashRecyclers.FirstOrDefault(c => c.CashRecyclerId == cashRecyclerId);
 
@@ -104,6 +109,7 @@ namespace BrilaLio.SelfCheckout.Entities.Models
                     sharedCashRecycler.Status = SharedCashRecyclerStatus.Busy;
                     sharedCashRecycler.TerminalSerialNumber = terminalSerialNumber;
                 }
+                return sharedCashRecycler.Status == SharedCashRecyclerStatus.Busy && sharedCashRecycler.TerminalSerialNumber == terminalSerialNumber;
             }
             else
             {
@@ -113,6 +119,7 @@ namespace BrilaLio.SelfCheckout.Entities.Models
                     TerminalSerialNumber = terminalSerialNumber,
                     Status = SharedCashRecyclerStatus.Busy
                 });
+                return true;
             }
         }
 
@@ -120,6 +127,7 @@ namespace BrilaLio.SelfCheckout.Entities.Models
         /// Releases the first recycler held by this serial number; when none matches, nothing
         /// happens.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void PaymentDone(string terminalSerialNumber)
         {
             SharedCashRecycler sharedCashRecycler = CashRecyclers.FirstOrDefault(c => c.TerminalSerialNumber == terminalSerialNumber);
@@ -135,6 +143,7 @@ namespace BrilaLio.SelfCheckout.Entities.Models
         /// True when the recycler is unknown or Busy for this same terminal; false when it is Ready
         /// or held by another terminal, e.g. R1 Busy for T1 gives true for T1 and false for T2.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public bool CanCancelPayment(string cashRecyclerId, string terminalSerialNumber)
         {
             SharedCashRecycler sharedCashRecycler = CashRecyclers.FirstOrDefault(c => c.CashRecyclerId == cashRecyclerId);

@@ -20,9 +20,10 @@ namespace BrilaLio.SelfCheckout.Entities.Session
     {
         /// <summary>
         /// Cancels the pending auto re-enable of payment; ChangeCanProcessedPayment replaces it
-        /// after each delay.
+        /// on each disable.
         /// </summary>
         private CancellationTokenSource _cancellationTokenSource = new CancellationTokenSource();
+        private readonly object _paymentLock = new object();
         private CustomerViewModel _customer;
         private bool _isTerminalAdminSessionStarted;
         private bool _isWaitingForConfirmBeforePay;
@@ -273,32 +274,41 @@ namespace BrilaLio.SelfCheckout.Entities.Session
         public bool ShouldWaitResponse { get; set; }
 
         /// <summary>
-        /// Disabling payment starts an 8000 ms timer that re-enables it; enabling again after the
-        /// first call cancels that timer early.
+        /// Disabling payment starts an 8000 ms timer that re-enables it; each later call cancels
+        /// that timer, so only the last disable's timer re-enables payment.
         /// </summary>
         public void ChangeCanProcessedPayment(bool val, bool shouldWaitResponse = false)
         {
-            CanProcessedPayment = val;
-            ShouldWaitResponse = shouldWaitResponse;
-            // On the first call there is no pending timer to cancel, so the token is left alone.
-            if (!_isFirstTime && val)
-                _cancellationTokenSource?.Cancel();
+            lock (_paymentLock)
+            {
+                CanProcessedPayment = val;
+                ShouldWaitResponse = shouldWaitResponse;
+                // On the first call there is no pending timer to cancel, so the token is left alone.
+                if (!_isFirstTime)
+                    _cancellationTokenSource?.Cancel();
 
-            _isFirstTime = false;
-            // The background task awaits the delay, swaps in a fresh token source and calls back
-            // with true, so payment is always re-enabled within 8 s unless disabled again.
-            if (!val)
-                Task.Factory.StartNew(async () =>
+                _isFirstTime = false;
+                // The background task awaits the delay on its own token source and, unless a later
+                // call cancelled it, calls back with true, so payment is re-enabled within 8 s.
+                if (!val)
                 {
-                    await this.TaskDelayWithoutException(8000, _cancellationTokenSource);
-
                     // A new source is needed because a cancelled token cannot be reused for the
                     // next delay.
-                    _cancellationTokenSource = null;
-                    _cancellationTokenSource = new CancellationTokenSource();
-                    _isFirstTime = true;
-                    ChangeCanProcessedPayment(true);
-                });
+                    var cancellationTokenSource = _cancellationTokenSource = new CancellationTokenSource();
+                    Task.Factory.StartNew(async () =>
+                    {
+                        await this.TaskDelayWithoutException(8000, cancellationTokenSource);
+
+                        lock (_paymentLock)
+                        {
+                            if (cancellationTokenSource.IsCancellationRequested)
+                                return;
+                            _isFirstTime = true;
+                            ChangeCanProcessedPayment(true);
+                        }
+                    });
+                }
+            }
         }
 
         public bool CanProcessedPayment
@@ -565,6 +575,9 @@ namespace BrilaLio.SelfCheckout.Entities.Session
             _requiredProducts = new List<RequiredProductState>(newState.RequiredProducts);
             _lastProcessedProduct = newState.LastProcessedProduct;
             _isWaitingForConfirmBeforePay = newState.IsWaitingForConfirmBeforePay;
+            _isReceiptPaying = newState.IsReceiptPaying;
+            _acceptOnlyAdmin = newState.AcceptOnlyAdmin;
+            _isWeighing = newState.IsWeighing;
             OnNewStateLoaded?.Invoke();
         }
     }

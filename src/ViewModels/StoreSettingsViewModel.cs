@@ -29,7 +29,7 @@ namespace BrilaLio.SelfCheckout.Entities.ViewModels
         public string Phone { get; set; }
 
         [Required(ErrorMessage = "TIN is required")]
-        [RegularExpression("^[0-9()-+]*$", ErrorMessage = "Use only numbers for the TIN format")]
+        [RegularExpression("^[0-9()+-]*$", ErrorMessage = "Use only numbers for the TIN format")]
         public string TIN { get; set; }
 
         [Required(ErrorMessage = "Logo is required")]

@@ -39,7 +39,7 @@ namespace BrilaLio.SelfCheckout.Entities.Tests
             Assert.Null(resolver.LoadException);
             Assert.Equal(DeviceConnectionStatus.Enabled, resolver.Device.Init());
             Assert.Same(resolver.Device, cache[typeof(IBarcodeScanner)]);
-            Assert.Contains(services, s => s.ServiceType == typeof(IBarcodeScanner));
+            Assert.Same(resolver.Device, services.BuildServiceProvider().GetService<IBarcodeScanner>());
             Assert.False(cache.ContainsKey(typeof(IControlScales)));
         }
 

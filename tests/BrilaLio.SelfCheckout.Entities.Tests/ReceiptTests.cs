@@ -56,7 +56,7 @@ namespace BrilaLio.SelfCheckout.Entities.Tests
             Assert.True(copy.IsUktzedNeedToPrint);
             Assert.True(copy.IsExciseNeed);
             Assert.Equal(new[] { "A1" }, item.Excises);
-            Assert.Throws<ArgumentNullException>(() => new ReceiptItem(new ReceiptItem()));
+            Assert.Null(new ReceiptItem(new ReceiptItem { ProductName = "Bread" }).Excises);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using System.Threading.Tasks;
 using BrilaLio.SelfCheckout.Entities.Enums;
 using BrilaLio.SelfCheckout.Entities.Models;
@@ -177,15 +178,21 @@ namespace BrilaLio.SelfCheckout.Entities.Tests
 
             state.ChangeCanProcessedPayment(true);
             Assert.True(state.CanProcessedPayment);
+
+            state.ChangeCanProcessedPayment(false);
+            Thread.Sleep(500);
+            Assert.False(state.CanProcessedPayment);
         }
 
         [Fact]
-        public async Task PaymentIsReEnabledAfterTheDelay()
+        public async Task PaymentIsReEnabledAfterTheDelayOfTheLastDisable()
         {
             var state = new SessionState();
             state.ChangeCanProcessedPayment(false);
+            await Task.Delay(3000);
+            state.ChangeCanProcessedPayment(false);
 
-            await Task.Delay(7000);
+            await Task.Delay(6000);
             Assert.False(state.CanProcessedPayment);
             await Task.Delay(3000);
             Assert.True(state.CanProcessedPayment);

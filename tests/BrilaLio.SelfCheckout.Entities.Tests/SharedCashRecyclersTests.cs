@@ -16,12 +16,12 @@ namespace BrilaLio.SelfCheckout.Entities.Tests
             string recycler = NewId(), t1 = NewId(), t2 = NewId();
 
             Assert.True(Recyclers.IsReady(recycler));
-            Recyclers.StartPayment(recycler, t1);
+            Assert.True(Recyclers.StartPayment(recycler, t1));
             Assert.False(Recyclers.IsReady(recycler));
             Assert.True(Recyclers.CanCancelPayment(recycler, t1));
             Assert.False(Recyclers.CanCancelPayment(recycler, t2));
 
-            Recyclers.StartPayment(recycler, t2);
+            Assert.False(Recyclers.StartPayment(recycler, t2));
             Assert.False(Recyclers.CanCancelPayment(recycler, t2));
 
             Recyclers.PaymentDone(t2);
@@ -37,7 +37,7 @@ namespace BrilaLio.SelfCheckout.Entities.Tests
             string started = NewId(), freed = NewId(), terminal = NewId();
 
             Assert.True(Recyclers.CanCancelPayment(NewId(), terminal));
-            Recyclers.StartPayment(started, terminal);
+            Assert.True(Recyclers.StartPayment(started, terminal));
             Assert.False(Recyclers.IsReady(started));
             Recyclers.FreeCashRecycler(started);
             Assert.True(Recyclers.IsReady(started));

@@ -103,14 +103,15 @@ namespace BrilaLio.SelfCheckout.Entities.Models.Devices
                     {
                         continue;
                     }
-                    collection.AddSingleton(@interface, devicesType);
                     if (instance == null)
                     {
                         // Only the first interface builds an instance, and the later interfaces
-                        // reuse it. Every provider built here is separate from the application's
-                        // final provider.
-                        instance = (TDeviceInterface)collection.BuildServiceProvider().GetService(@interface);
+                        // reuse it. The provider built here only supplies constructor arguments;
+                        // the instance itself is registered, so the application's final provider
+                        // hands out this same driver.
+                        instance = (TDeviceInterface)ActivatorUtilities.CreateInstance(collection.BuildServiceProvider(), devicesType);
                     }
+                    collection.AddSingleton(@interface, instance);
                     // The instance is cached under an interface only when a device of that
                     // interface's type is configured. An interface missing from the type map
                     // throws here.
