@@ -33,8 +33,8 @@ namespace BrilaLio.SelfCheckout.Entities.ViewModels
         /// </summary>
         public override bool Equals(object obj)
         {
-            var obj2 = obj as WeightCollection;
-            return (obj2 != null && obj2.GetHashCode() == this.GetHashCode());
+            var other = obj as WeightCollection;
+            return (other != null && other.GetHashCode() == this.GetHashCode());
         }
     }
 }

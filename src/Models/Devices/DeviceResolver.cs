@@ -109,7 +109,7 @@ namespace BrilaLio.SelfCheckout.Entities.Models.Devices
                         // reuse it. The provider built here only supplies constructor arguments;
                         // the instance itself is registered, so the application's final provider
                         // hands out this same driver.
-                        instance = (TDeviceInterface)ActivatorUtilities.CreateInstance(collection.BuildServiceProvider(), devicesType);
+                        instance = ActivatorUtilities.CreateInstance(collection.BuildServiceProvider(), devicesType);
                     }
                     collection.AddSingleton(@interface, instance);
                     // The instance is cached under an interface only when a device of that

@@ -84,15 +84,15 @@ namespace BrilaLio.SelfCheckout.Entities.Models.Terminal
             this.Active = terminal.Active;
 
             Type type = terminal.GetType();
-            Type type1 = GetType();
+            Type childType = GetType();
 
             foreach (var p in type.GetProperties())
             {
-                System.Reflection.PropertyInfo childProperty = type1.GetProperty(p.Name);
+                System.Reflection.PropertyInfo childProperty = childType.GetProperty(p.Name);
                 // Types are matched by simple name only. Properties with no setter are skipped.
                 if (childProperty != null && childProperty.CanWrite && childProperty.PropertyType.Name == p.PropertyType.Name)
                 {
-                    type1.GetProperty(p.Name).SetValue(this, p.GetValue(terminal));
+                    childProperty.SetValue(this, p.GetValue(terminal));
                 }
             }
 
