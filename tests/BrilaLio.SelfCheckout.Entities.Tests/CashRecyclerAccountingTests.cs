@@ -6,7 +6,7 @@ using BrilaLio.SelfCheckout.Entities.Enums;
 
 namespace BrilaLio.SelfCheckout.Entities.Tests
 {
-    /// <summary>J4: accounting for a cash recycler's money.</summary>
+    /// <summary>Accounting for a cash recycler's money.</summary>
     public class CashRecyclerAccountingTests
     {
         private static ChannelData Channel(byte channel, int value) => new ChannelData { Channel = channel, Value = value, Currency = "EUR".ToCharArray() };

@@ -7,7 +7,7 @@ using BrilaLio.SelfCheckout.Entities.ViewModels;
 
 namespace BrilaLio.SelfCheckout.Entities.Tests
 {
-    /// <summary>J12: customers and users between models and view models.</summary>
+    /// <summary>Customers and users between models and view models.</summary>
     public class CustomerAndUserConversionTests
     {
         [Fact]

@@ -9,7 +9,7 @@ using Microsoft.Extensions.DependencyInjection;
 
 namespace BrilaLio.SelfCheckout.Entities.Tests
 {
-    /// <summary>J6: loading a terminal's device drivers from the stand-in driver assembly.</summary>
+    /// <summary>Loading a terminal's device drivers from the stand-in driver assembly.</summary>
     public class DeviceResolverTests
     {
         private const string StandIn = "BrilaLio.SelfCheckout.ApiBox.dll";

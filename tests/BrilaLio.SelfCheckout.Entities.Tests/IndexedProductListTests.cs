@@ -5,7 +5,7 @@ using BrilaLio.SelfCheckout.Entities.ViewModels;
 
 namespace BrilaLio.SelfCheckout.Entities.Tests
 {
-    /// <summary>J1: a basket's product list indexed by product id.</summary>
+    /// <summary>A basket's product list indexed by product id.</summary>
     public class IndexedProductListTests
     {
         private static ProductViewModel P(Guid? id = null) => new ProductViewModel { Id = id ?? Guid.NewGuid(), HasSecurityMark = true };

@@ -5,7 +5,7 @@ using BrilaLio.SelfCheckout.Entities.ViewModels;
 
 namespace BrilaLio.SelfCheckout.Entities.Tests
 {
-    /// <summary>J16: media file records.</summary>
+    /// <summary>Media file records.</summary>
     public class MultimediaFileTests
     {
         [Fact]

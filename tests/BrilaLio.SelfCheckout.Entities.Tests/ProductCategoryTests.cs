@@ -7,7 +7,7 @@ using Newtonsoft.Json;
 
 namespace BrilaLio.SelfCheckout.Entities.Tests
 {
-    /// <summary>J14: categories and their tags.</summary>
+    /// <summary>Categories and their tags.</summary>
     public class ProductCategoryTests
     {
         [Fact]

@@ -4,7 +4,7 @@ using BrilaLio.SelfCheckout.Entities.ViewModels;
 
 namespace BrilaLio.SelfCheckout.Entities.Tests
 {
-    /// <summary>J15: products with their category.</summary>
+    /// <summary>Products with their category.</summary>
     public class ProductMappingTests
     {
         [Fact]

@@ -6,7 +6,7 @@ using BrilaLio.SelfCheckout.Entities.ViewModels;
 
 namespace BrilaLio.SelfCheckout.Entities.Tests
 {
-    /// <summary>J10: receipts and payments.</summary>
+    /// <summary>Receipts and payments.</summary>
     public class ReceiptTests
     {
         [Fact]

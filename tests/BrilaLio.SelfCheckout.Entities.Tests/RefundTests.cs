@@ -6,7 +6,7 @@ using BrilaLio.SelfCheckout.Entities.ViewModels;
 
 namespace BrilaLio.SelfCheckout.Entities.Tests
 {
-    /// <summary>J11: refunds.</summary>
+    /// <summary>Refunds.</summary>
     public class RefundTests
     {
         private static RefundReceiptViewModel NewRefund() => new RefundReceiptViewModel

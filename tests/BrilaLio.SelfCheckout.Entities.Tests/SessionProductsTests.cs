@@ -4,7 +4,7 @@ using BrilaLio.SelfCheckout.Entities.ViewModels;
 
 namespace BrilaLio.SelfCheckout.Entities.Tests
 {
-    /// <summary>J2: totals of a basket.</summary>
+    /// <summary>Totals of a basket.</summary>
     public class SessionProductsTests
     {
         private static IndexedProductList Basket(params ProductViewModel[] products)

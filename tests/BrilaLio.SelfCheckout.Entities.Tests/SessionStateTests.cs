@@ -10,7 +10,7 @@ using Newtonsoft.Json;
 
 namespace BrilaLio.SelfCheckout.Entities.Tests
 {
-    /// <summary>J3: a checkout session's state.</summary>
+    /// <summary>A checkout session's state.</summary>
     public class SessionStateTests
     {
         private static (SessionState state, Func<int> changes) Watched()

@@ -3,7 +3,7 @@ using BrilaLio.SelfCheckout.Entities.Models;
 
 namespace BrilaLio.SelfCheckout.Entities.Tests
 {
-    /// <summary>J5: one cash recycler shared between terminals.</summary>
+    /// <summary>One cash recycler shared between terminals.</summary>
     public class SharedCashRecyclersTests
     {
         private static readonly SharedCashRecyclers Recyclers = SharedCashRecyclers.Instance;

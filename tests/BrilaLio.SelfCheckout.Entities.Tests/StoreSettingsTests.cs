@@ -9,7 +9,7 @@ using Newtonsoft.Json;
 
 namespace BrilaLio.SelfCheckout.Entities.Tests
 {
-    /// <summary>J7: store settings and lamp colours.</summary>
+    /// <summary>Store settings and lamp colours.</summary>
     public class StoreSettingsTests
     {
         private const string Colors = "[{\"Status\":\"Busy\",\"Color\":\"Red\",\"HexColor\":\"#FF0000\"},{\"Status\":\"Error\",\"Color\":\"\",\"HexColor\":\"#00FF00\"},{\"Status\":\"Free\",\"Color\":\"\",\"HexColor\":\"\"}]";

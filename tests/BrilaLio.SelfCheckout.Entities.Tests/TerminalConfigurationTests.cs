@@ -6,7 +6,7 @@ using BrilaLio.SelfCheckout.Entities.Models.Terminal;
 
 namespace BrilaLio.SelfCheckout.Entities.Tests
 {
-    /// <summary>J8: a terminal's configuration and lock state.</summary>
+    /// <summary>A terminal's configuration and lock state.</summary>
     public class TerminalConfigurationTests
     {
         [Fact]

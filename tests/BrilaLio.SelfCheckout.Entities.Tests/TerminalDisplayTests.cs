@@ -5,7 +5,7 @@ using BrilaLio.SelfCheckout.Entities.Models.Terminal;
 
 namespace BrilaLio.SelfCheckout.Entities.Tests
 {
-    /// <summary>J9: terminals and shifts for display.</summary>
+    /// <summary>Terminals and shifts for display.</summary>
     public class TerminalDisplayTests
     {
         private static Terminal NewTerminal() => new Terminal { Id = Guid.NewGuid(), SerialNumber = "S1", DisplayName = "T1", Model = "M", CustomId = "c", Status = TerminalSatusType.Alarm, IsAlcoholAllowed = true, Active = true };

@@ -8,7 +8,7 @@ using BrilaLio.SelfCheckout.Entities.ViewModels;
 
 namespace BrilaLio.SelfCheckout.Entities.Tests
 {
-    /// <summary>J13: entered data checked through the data annotations.</summary>
+    /// <summary>Entered data checked through the data annotations.</summary>
     public class ValidationTests
     {
         private static string[] Invalid(object model)

@@ -3,7 +3,7 @@ using BrilaLio.SelfCheckout.Entities.ViewModels;
 
 namespace BrilaLio.SelfCheckout.Entities.Tests
 {
-    /// <summary>J17: comparing weight collections.</summary>
+    /// <summary>Comparing weight collections.</summary>
     public class WeightCollectionTests
     {
         private static WeightCollection Of(params (double weight, double delta)[] weights)
