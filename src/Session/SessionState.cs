@@ -99,7 +99,6 @@ namespace BrilaLio.SelfCheckout.Entities.Session
         private bool _shouldPrintReceiptManually;
         private double _currentWeight;
         private double _expectedWeight;
-        private bool _isFirstTime = true;
         private bool _acceptOnlyAdmin;
         private ReceiptPayment _lastPaymentInfo;
         private ReceiptViewModel _receiptWithoutDiscount;
@@ -283,11 +282,8 @@ namespace BrilaLio.SelfCheckout.Entities.Session
             {
                 CanProcessedPayment = val;
                 ShouldWaitResponse = shouldWaitResponse;
-                // On the first call there is no pending timer to cancel, so the token is left alone.
-                if (!_isFirstTime)
-                    _cancellationTokenSource?.Cancel();
+                _cancellationTokenSource?.Cancel();
 
-                _isFirstTime = false;
                 // The background task awaits the delay on its own token source and, unless a later
                 // call cancelled it, calls back with true, so payment is re-enabled within 8 s.
                 if (!val)
@@ -303,7 +299,6 @@ namespace BrilaLio.SelfCheckout.Entities.Session
                         {
                             if (cancellationTokenSource.IsCancellationRequested)
                                 return;
-                            _isFirstTime = true;
                             ChangeCanProcessedPayment(true);
                         }
                     });
